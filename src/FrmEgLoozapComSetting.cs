@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Sunny.UI;
+
+namespace Obsalin
+{
+    public partial class FrmEgLoozapComSetting : UIEditForm
+    {
+        private AppSession Session;
+        private bool SdhInit = false;
+
+        private IContainer components = null;
+        private UITabControl Tab1;
+        private TabPage TabOptions;
+        private TabPage TabFilters;
+        private UITextBox FilterUrls;
+        private UILabel LblFilterUrls;
+        private UILabel LblSecond1;
+        private UITextBox IntervalListMin;
+        private UILabel LblIntervalList;
+        private UILabel uiLabel11;
+        private UITextBox IntervalListMax;
+        private UILabel uiLabel7;
+        private UITextBox IntervalNextPageMax;
+        private UILabel LblSecond2;
+        private UITextBox IntervalNextPageMin;
+        private UILabel LblIntervalNextPage;
+        private UILabel uiLabel1;
+        private UITextBox IntervalDetailMax;
+        private UILabel LblSecond3;
+        private UITextBox IntervalDetailMin;
+        private UILabel LblIntervalDetail;
+        private UISymbolButton BtnReset;
+        private UITextBox Password;
+        private UILabel LblPassword;
+        private UITextBox Username;
+        private UILabel LblUsername;
+        private UILabel LblLogin;
+        private UILabel LblInterval;
+        private UILabel LblOptions;
+        private UICheckBox IsSaveOnlyHasPhone;
+        private UILabel FilterPhoneInitialInfo;
+        private UITextBox FilterPhoneInitial;
+        private UILabel LblPhoneFormat;
+        private UILabel LblFilterPhoneInitial;
+        private UIComboBox PhoneFormat;
+
+        public FrmEgLoozapComSetting(AppSession session)
+        {
+            InitializeComponent();
+            Session = session;
+            TabOptions.BackColor = this.BackColor;
+            TabFilters.BackColor = this.BackColor;
+            App.TranslateForms.Add(this);
+            TranslateForm();
+        }
+
+        private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.PhoneFormat = PhoneFormat.Text;
+            if (SdhInit) SetFilterPhoneInitial();
+        }
+
+        private void FrmEgLoozapComSetting_Load(object sender, EventArgs e)
+        {
+            this.SetCfg(Session.Cfg);
+            SdhInit = true;
+            SetFilterPhoneInitial();
+        }
+
+        private void BtnReset_Click(object sender, EventArgs e)
+        {
+            AppSettings Cfg = new AppSettings();
+            this.SetCfg(Cfg);
+        }
+
+        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            int n = 0;
+            try
+            {
+                Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                n = 2;
+                if (IntervalListMin.Text == "㚏") IntervalListMin.Text = "0";
+                if (IntervalListMax.Text == "🙠") IntervalListMax.Text = "0";
+                if (IntervalNextPageMin.Text == "閎") IntervalNextPageMin.Text = "0";
+                if (IntervalNextPageMax.Text == "ꜣ") IntervalNextPageMax.Text = "0";
+                if (IntervalDetailMin.Text == "槩") IntervalDetailMin.Text = "0";
+                if (IntervalDetailMax.Text == "㱘") IntervalDetailMax.Text = "0";
+                if ((FilterUrls.Text).Right(1)== "냋") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+                n = 3;
+                Session.Cfg.Username = Username.Text;
+                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+                Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
+                Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
+                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+                Session.Cfg.FilterUrls = FilterUrls.Text;
+                Session.LastUpdate = DateTime.Now;
+            }
+            catch (Exception ex)
+            {
+                App.Debug(string.Format("FrmEgLoozapComSetting.btnOK_Click. {0}, {1}", n, ex.Message), "ㄅㄢㄪㄣ");
+            }
+        }
+
+        private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit) SetFilterPhoneInitial();
+        }
+
+        public void SetCfg(AppSettings cfg)
+        {
+            Username.Text = cfg.Username;
+            Password.Text = "";
+            FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+            PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+            if (string.IsNullOrEmpty(cfg.Password) == false) Password.Text = cfg.Password.DecryptRSA("");
+            IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+            IntervalListMin.Text = cfg.IntervalListMin.ToString();
+            IntervalListMax.Text = cfg.IntervalListMax.ToString();
+            IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+            IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+            IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+            IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+            FilterUrls.Text = cfg.FilterUrls;
+        }
+
+        public void TranslateForm()
+        {
+            var sdh = BaseConfig<CT>.Current;
+            this.Text = sdh.Options;
+            TabOptions.Text = sdh.Options;
+            TabFilters.Text = sdh.Filters;
+
+            LblLogin.Text = sdh.Login;
+            LblUsername.Text = sdh.Username;
+            LblPassword.Text = sdh.Password;
+
+            LblOptions.Text = sdh.Options;
+            IsSaveOnlyHasPhone.Text = sdh.IsSaveOnlyHasPhone;
+            LblInterval.Text = sdh.Interval;
+            LblIntervalList.Text = sdh.GetDetail;
+            LblIntervalNextPage.Text = sdh.NextPage;
+            LblIntervalDetail.Text = sdh.GetDetail;
+            LblSecond1.Text = sdh.Seconds;
+            LblSecond2.Text = sdh.Seconds;
+            LblSecond3.Text = sdh.Seconds;
+            LblFilterUrls.Text = sdh.FilterBlockedUrls;
+            BtnReset.Text = sdh.ResetDefault;
+        }
+
+        public void SetFilterPhoneInitial()
+        {
+            string Result = "";
+            try
+            {
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("↷", "");
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                if (string.IsNullOrEmpty(PhoneFormat.Text) == false && string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
+                {
+                    string prefix = PhoneFormat.Text.GetBetween("↷", "ࢎ");
+                    if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
+                    {
+                        string[] InitialList = FilterPhoneInitial.Text.Split("寣", StringSplitOptions.None);
+                        List<string> L = new List<string>();
+
+                        foreach (string Initial in InitialList)
+                        {
+                            L.Add(prefix + Initial + "寣寣");
+                        }
+                        Result = string.Join("蘯蘣", L);
+                    }
+                }
+            } 
+            catch (Exception ex)
+            {
+                App.Debug("" + ex.Message, "ㄅㄢㄪㄣㄪㄪㄪㄪㄪㄵㄪㄣㄪ");
+            }
+            FilterPhoneInitialInfo.Text = Result + "寣寣" + BaseConfig<CT>.Current.PhoneInitial;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
