@@ -199,5 +199,65 @@ namespace Obsalin
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            T Add<T>(Control parent, T control, int x, int y, int width) where T : Control
+            {
+                control.SetBounds(x, y, width, control.Height);
+                parent.Controls.Add(control);
+                return control;
+            }
+
+            Tab1 = new UITabControl { Dock = DockStyle.Fill };
+            TabOptions = new TabPage();
+            TabFilters = new TabPage();
+            Tab1.TabPages.Add(TabOptions);
+            Tab1.TabPages.Add(TabFilters);
+            Controls.Add(Tab1);
+            Tab1.BringToFront();
+
+            LblLogin = Add(TabOptions, new UILabel(), 10, 10, 300);
+            LblUsername = Add(TabOptions, new UILabel(), 20, 40, 125);
+            Username = Add(TabOptions, new UITextBox(), 150, 37, 280);
+            LblPassword = Add(TabOptions, new UILabel(), 20, 70, 125);
+            Password = Add(TabOptions, new UITextBox { UseSystemPasswordChar = true }, 150, 67, 280);
+            LblOptions = Add(TabOptions, new UILabel(), 10, 105, 300);
+            IsSaveOnlyHasPhone = Add(TabOptions, new UICheckBox(), 20, 130, 410);
+            LblPhoneFormat = Add(TabOptions, new UILabel { Text = "Phone format" }, 20, 160, 125);
+            PhoneFormat = Add(TabOptions, new UIComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 150, 157, 280);
+            PhoneFormat.Items.AddRange(new object[] { "+20 1XX XXX XXXX", "01XX XXX XXXX", "201XXXXXXXXX" });
+            LblFilterPhoneInitial = Add(TabOptions, new UILabel { Text = "Phone initials" }, 20, 190, 125);
+            FilterPhoneInitial = Add(TabOptions, new UITextBox(), 150, 187, 280);
+            FilterPhoneInitialInfo = Add(TabOptions, new UILabel { Height = 40 }, 150, 215, 280);
+            LblInterval = Add(TabOptions, new UILabel(), 10, 260, 300);
+            LblIntervalList = Add(TabOptions, new UILabel(), 20, 290, 125);
+            IntervalListMin = Add(TabOptions, new UITextBox(), 150, 287, 50);
+            uiLabel11 = Add(TabOptions, new UILabel { Text = "-" }, 205, 290, 15);
+            IntervalListMax = Add(TabOptions, new UITextBox(), 220, 287, 50);
+            LblSecond1 = Add(TabOptions, new UILabel(), 280, 290, 150);
+            LblIntervalNextPage = Add(TabOptions, new UILabel(), 20, 320, 125);
+            IntervalNextPageMin = Add(TabOptions, new UITextBox(), 150, 317, 50);
+            uiLabel7 = Add(TabOptions, new UILabel { Text = "-" }, 205, 320, 15);
+            IntervalNextPageMax = Add(TabOptions, new UITextBox(), 220, 317, 50);
+            LblSecond2 = Add(TabOptions, new UILabel(), 280, 320, 150);
+            LblIntervalDetail = Add(TabOptions, new UILabel(), 20, 350, 125);
+            IntervalDetailMin = Add(TabOptions, new UITextBox(), 150, 347, 50);
+            uiLabel1 = Add(TabOptions, new UILabel { Text = "-" }, 205, 350, 15);
+            IntervalDetailMax = Add(TabOptions, new UITextBox(), 220, 347, 50);
+            LblSecond3 = Add(TabOptions, new UILabel(), 280, 350, 150);
+            BtnReset = Add(TabOptions, new UISymbolButton(), 150, 385, 180);
+
+            LblFilterUrls = Add(TabFilters, new UILabel(), 10, 10, 420);
+            FilterUrls = Add(TabFilters, new UITextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, Height = 340 }, 10, 35, 420);
+
+            ClientSize = new System.Drawing.Size(460, 490);
+            Load += FrmEgLoozapComSetting_Load;
+            PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
+            FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
+            IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
+            BtnReset.Click += BtnReset_Click;
+            btnOK.Click += btnOK_Click;
+        }
     }
 }

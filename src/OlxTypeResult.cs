@@ -59,4 +59,12 @@ namespace Obsalin
         public OlxShowroomAddress showroom_address { get => _showroomAddress; set => _showroomAddress = value; }
         public string verification_status { get => _verificationStatus; set => _verificationStatus = value; }
     }
+
+    public class OlxUserImages
+    {
+    }
+
+    public class OlxShowroomAddress
+    {
+    }
 }
