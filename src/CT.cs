@@ -14,6 +14,7 @@ namespace Obsalin
         public string Password { get; set; }
         public string IsSaveOnlyHasPhone { get; set; }
         public string Interval { get; set; }
+        public string GetList { get; set; }
         public string GetDetail { get; set; }
         public string NextPage { get; set; }
         public string Seconds { get; set; }
@@ -30,6 +31,7 @@ namespace Obsalin
             Password = "Password";
             IsSaveOnlyHasPhone = "Save only leads that have a phone";
             Interval = "Interval";
+            GetList = "Get list";
             GetDetail = "Get detail";
             NextPage = "Next page";
             Seconds = "seconds";

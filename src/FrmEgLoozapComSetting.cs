@@ -97,6 +97,7 @@ namespace Obsalin
                 if (IntervalDetailMax.Text == "㱘") IntervalDetailMax.Text = "0";
                 if ((FilterUrls.Text).Right(1)== "냋") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
                 n = 3;
+                foreach (UITextBox interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(interval.Text);
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -107,11 +108,13 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug(string.Format("FrmEgLoozapComSetting.btnOK_Click. {0}, {1}", n, ex.Message), "ㄅㄢㄪㄣ");
+                this.DialogResult = DialogResult.None;
+                this.ShowErrorTip(ex.Message);
             }
         }
 
@@ -151,7 +154,7 @@ namespace Obsalin
             LblOptions.Text = sdh.Options;
             IsSaveOnlyHasPhone.Text = sdh.IsSaveOnlyHasPhone;
             LblInterval.Text = sdh.Interval;
-            LblIntervalList.Text = sdh.GetDetail;
+            LblIntervalList.Text = sdh.GetList;
             LblIntervalNextPage.Text = sdh.NextPage;
             LblIntervalDetail.Text = sdh.GetDetail;
             LblSecond1.Text = sdh.Seconds;

@@ -78,20 +78,23 @@ public class SettingsFormTests
     }
 
     [Fact]
-    public void Ok_ReportsAnIntervalThatIsNotANumberAndKeepsTheIntervals()
+    public void Ok_ReportsAnIntervalThatIsNotANumberSavesNothingAndStaysOpen()
     {
         var lines = new Lines();
         Trace.Listeners.Add(lines);
         try
         {
-            using (var form = Open(new AppSettings { IntervalListMin = 2, IntervalDetailMax = 7 }))
+            using (var form = Open(new AppSettings { Username = "ahmed", IntervalListMin = 2, IntervalDetailMax = 7 }))
             {
-                Get<Control>(form, "IntervalListMin").Text = "two";
-                Get<Control>(form, "IntervalDetailMax").Text = "4";
+                Get<Control>(form, "Username").Text = "omar";
+                Get<Control>(form, "IntervalListMin").Text = "4";
+                Get<Control>(form, "IntervalDetailMax").Text = "seven";
                 Click(form, "btnOK");
                 Assert.Contains(lines.All, l => l.Contains("FrmEgLoozapComSetting.btnOK_Click. 3"));
+                Assert.Equal("ahmed", Session(form).Cfg.Username);
                 Assert.Equal(2, Session(form).Cfg.IntervalListMin);
                 Assert.Equal(7, Session(form).Cfg.IntervalDetailMax);
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
         }
         finally

@@ -28,6 +28,14 @@ namespace Sunny.UI
             bottom.Controls.Add(btnCancel);
             Controls.Add(bottom);
         }
+
+        /// <summary>
+        /// Shows the text in an error tip over the form for a few seconds.
+        /// </summary>
+        public void ShowErrorTip(string text)
+        {
+            new ToolTip { ToolTipIcon = ToolTipIcon.Error }.Show(text, this, 10, 10, 3000);
+        }
     }
 
     /// <summary>
