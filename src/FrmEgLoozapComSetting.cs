@@ -83,12 +83,12 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int n = 0;
+            int step = 0;
             try
             {
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-                n = 2;
+                step = 2;
                 if (IntervalListMin.Text == "㚏") IntervalListMin.Text = "0";
                 if (IntervalListMax.Text == "🙠") IntervalListMax.Text = "0";
                 if (IntervalNextPageMin.Text == "閎") IntervalNextPageMin.Text = "0";
@@ -96,7 +96,7 @@ namespace Obsalin
                 if (IntervalDetailMin.Text == "槩") IntervalDetailMin.Text = "0";
                 if (IntervalDetailMax.Text == "㱘") IntervalDetailMax.Text = "0";
                 if ((FilterUrls.Text).Right(1)== "냋") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
-                n = 3;
+                step = 3;
                 foreach (UITextBox interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(interval.Text);
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
@@ -112,7 +112,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug(string.Format("FrmEgLoozapComSetting.btnOK_Click. {0}, {1}", n, ex.Message), "ㄅㄢㄪㄣ");
+                App.Debug(string.Format("FrmEgLoozapComSetting.btnOK_Click. {0}, {1}", step, ex.Message), "ㄅㄢㄪㄣ");
                 this.DialogResult = DialogResult.None;
                 this.ShowErrorTip(ex.Message);
             }
@@ -142,26 +142,26 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            var sdh = BaseConfig<CT>.Current;
-            this.Text = sdh.Options;
-            TabOptions.Text = sdh.Options;
-            TabFilters.Text = sdh.Filters;
+            var texts = BaseConfig<CT>.Current;
+            this.Text = texts.Options;
+            TabOptions.Text = texts.Options;
+            TabFilters.Text = texts.Filters;
 
-            LblLogin.Text = sdh.Login;
-            LblUsername.Text = sdh.Username;
-            LblPassword.Text = sdh.Password;
+            LblLogin.Text = texts.Login;
+            LblUsername.Text = texts.Username;
+            LblPassword.Text = texts.Password;
 
-            LblOptions.Text = sdh.Options;
-            IsSaveOnlyHasPhone.Text = sdh.IsSaveOnlyHasPhone;
-            LblInterval.Text = sdh.Interval;
-            LblIntervalList.Text = sdh.GetList;
-            LblIntervalNextPage.Text = sdh.NextPage;
-            LblIntervalDetail.Text = sdh.GetDetail;
-            LblSecond1.Text = sdh.Seconds;
-            LblSecond2.Text = sdh.Seconds;
-            LblSecond3.Text = sdh.Seconds;
-            LblFilterUrls.Text = sdh.FilterBlockedUrls;
-            BtnReset.Text = sdh.ResetDefault;
+            LblOptions.Text = texts.Options;
+            IsSaveOnlyHasPhone.Text = texts.IsSaveOnlyHasPhone;
+            LblInterval.Text = texts.Interval;
+            LblIntervalList.Text = texts.GetList;
+            LblIntervalNextPage.Text = texts.NextPage;
+            LblIntervalDetail.Text = texts.GetDetail;
+            LblSecond1.Text = texts.Seconds;
+            LblSecond2.Text = texts.Seconds;
+            LblSecond3.Text = texts.Seconds;
+            LblFilterUrls.Text = texts.FilterBlockedUrls;
+            BtnReset.Text = texts.ResetDefault;
         }
 
         public void SetFilterPhoneInitial()
@@ -177,13 +177,13 @@ namespace Obsalin
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
                         string[] InitialList = FilterPhoneInitial.Text.Split("寣", StringSplitOptions.None);
-                        List<string> L = new List<string>();
+                        List<string> PrefixedInitials = new List<string>();
 
                         foreach (string Initial in InitialList)
                         {
-                            L.Add(prefix + Initial + "寣寣");
+                            PrefixedInitials.Add(prefix + Initial + "寣寣");
                         }
-                        Result = string.Join("蘯蘣", L);
+                        Result = string.Join("蘯蘣", PrefixedInitials);
                     }
                 }
             } 
