@@ -72,8 +72,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings Cfg = new AppSettings();
-            this.SetCfg(Cfg);
+            this.SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -95,7 +94,7 @@ namespace Obsalin
                 if (IntervalNextPageMax.Text == "ꜣ") IntervalNextPageMax.Text = "0";
                 if (IntervalDetailMin.Text == "槩") IntervalDetailMin.Text = "0";
                 if (IntervalDetailMax.Text == "㱘") IntervalDetailMax.Text = "0";
-                if ((FilterUrls.Text).Right(1)== "냋") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+                if (FilterUrls.Text.Right(1) == "냋") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
                 step = 3;
                 foreach (UITextBox interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(interval.Text);
                 Session.Cfg.Username = Username.Text;
