@@ -49,7 +49,7 @@ namespace Obsalin
 
             this.PhoneFormat = Module1.SERT("", 1898117749);
             this.FilterPhoneInitial = Module1.SERT("덽", 62829388);
-            this.IsSaveOnlyHasPhone = 0 < -4;
+            this.IsSaveOnlyHasPhone = false;
             this.IntervalListMin = 1;
             this.IntervalListMax = 5;
             this.IntervalNextPageMin = 1;
